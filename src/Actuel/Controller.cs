@@ -91,6 +91,7 @@ namespace Actuel
             if ( _comManager.Open( out errorMessage, highSpeed ) )
             {
                 SendCommandLiteral("&A");
+                _comManager.ReadEvent -= new EventHandler<ComManagerReadEventArgs>( ReadComManagerEvent );
                 _comManager.ReadEvent += new EventHandler<ComManagerReadEventArgs>( ReadComManagerEvent );
                 return true;
             }
