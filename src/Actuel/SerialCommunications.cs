@@ -147,7 +147,7 @@ namespace Actuel
             if ((messageComplete != "") && (messageComplete != "\n"))
             {
 
-                if ( messageComplete.StartsWith( "\0" ) )
+                if ( messageComplete.StartsWith( "\0", StringComparison.Ordinal ) )
                 {
                     messageComplete = messageComplete.Remove( 0, 1 );
                 }
