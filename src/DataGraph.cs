@@ -166,6 +166,7 @@ namespace Actuel
         {
             _graphProperties.YPolarityMode = yPolarityMode;
             _graphProperties.ZeroBaseline = zeroBaseline;
+            _updateGraphDataInformation();
         }
 
         public void SetZeroBasline(bool zeroBaseline)
@@ -184,7 +185,7 @@ namespace Actuel
 
             for (int z = 0; z < numberOfSamples; z++)
             {
-                int dataIndex = totalDataCount - 1 - numberOfSamples + z;
+                int dataIndex = totalDataCount - numberOfSamples + z;
                 if (!DataRecorder.GetInstance().GetDataPointAt(dataIndex, out nextDataPoint))
                     return;
 
