@@ -51,6 +51,7 @@
                 Controller controller = Controller.GetInstance();
                 controller.RawCommandSentEvent -= new EventHandler<ControllerRawCommandSentEventArgs>(ControllerRawCommandSentEvent);
                 controller.RawMessageReceivedEvent_NTS -= new EventHandler<ControllerRawMessageReceivedEventArgs>(ControllerRawMessageReceivedEvent);
+                controller.InterpretedMessageEvent_NTS -= new EventHandler<ControllerInterpretedMessageEventArgs>(ControllerInterpretedMessageEvent);
                 this._parent.OnFormCommandConsoleClosed(this);
             }
 

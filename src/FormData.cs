@@ -663,6 +663,16 @@ namespace Actuel
 
       private void FormData_FormClosed(object sender, FormClosedEventArgs e)
       {
+         DataRecorder dr = DataRecorder.GetInstance();
+
+         dr.DataRecorderNewDataMessageEvent_NTS -=
+            new DataRecorderNewDataEventHandler(DataRecorderNewDataMessageEvent);
+         dr.DataRecorderSampleIntervalChangedMessageEvent_NTS -=
+           new DataRecorderSampleIntervalChangedEventHandler(DataRecorderSampleIntervalChangedMessageEvent);
+
+         Controller.GetInstance().InterpretedMessageEvent_NTS -= 
+            new ControllerInterpreteEventHandler(ControllerInterpretedMessageEvent);
+
          _parent.OnFormDataClosed(this);
       }
 
