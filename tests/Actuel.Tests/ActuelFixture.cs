@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -44,6 +45,78 @@ namespace Actuel.Tests
         public static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+
+        // A private field of a window, such as FormMain's child windows.
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        // Calls a window's private event handler, for key presses that a test cannot type.
+        public static void Raise(object owner, string handler, EventArgs args)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, args });
+        }
+
+        // Opens the main window as Program does and waits until it has connected to the stand-in.
+        public static FormMain OpenMain()
+        {
+            ApplicationSettings settings = ApplicationSettings.GetInstance();
+            settings.ReadSettings();
+            settings.DisplayDataWindowOnOpen = false;
+            settings.WriteSettings();
+
+            FormMain form = new FormMain();
+            form.Show();
+            Assert.True(WaitFor(() => Find<Control>(form, "_lblConnection").Text == "Connected"), "the main window did not connect");
+            return form;
+        }
+
+        // Closes the main window; closing leaves sampling stopped.
+        public static void CloseMain(FormMain form)
+        {
+            form.Close();
+            Assert.False(Controller.GetInstance().IsSampling);
+        }
+
+        public static void Click(Control form, string name)
+        {
+            Find<Button>(form, name).PerformClick();
+        }
+
+        // Presses the button of this text in the next modal dialog that the program shows (a message box,
+        // a file dialog), from within the dialog's own loop.
+        public static void AnswerDialog(string button)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal)
+                    {
+                        timer.Stop();
+                        _findButton(open, button).PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        private static Button _findButton(Control parent, string text)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                Button found = (control is Button && control.Text.Replace("&", "") == text) ? (Button)control : _findButton(control, text);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
     }
 }
