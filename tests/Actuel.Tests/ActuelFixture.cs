@@ -15,15 +15,22 @@ namespace Actuel.Tests
     {
     }
 
-    // Points the settings at a temporary folder before ApplicationSettings is first used.
-    public class ActuelFixture
+    // Points the settings at a temporary folder before ApplicationSettings is first used. The program appends
+    // a Windows path to the config folder, so on Linux Actuel.ini is a file named "config\RBD Instruments\..."
+    // beside it, inside ConfigFolder.
+    public class ActuelFixture : IDisposable
     {
         public static readonly string ConfigFolder = Path.Combine(Path.GetTempPath(), "actuel-tests-" + Guid.NewGuid().ToString("N"));
 
         public ActuelFixture()
         {
             Directory.CreateDirectory(ConfigFolder);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigFolder);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(ConfigFolder, "config"));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(ConfigFolder, true);
         }
 
         // Pumps the window messages until the condition holds or a few seconds pass.
