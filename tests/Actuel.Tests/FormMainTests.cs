@@ -1,5 +1,8 @@
 using System;
 using System.Globalization;
+using System.Linq;
+using System.IO.Pipes;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static Actuel.Tests.ActuelFixture;
@@ -172,6 +175,38 @@ namespace Actuel.Tests
         }
 
         [Fact]
+        public void Messages1026And1027RecordAndAppendToTheLastFile()
+        {
+            string path = System.IO.Path.Combine(ConfigFolder, "appended.txt");
+            System.IO.File.WriteAllText(path, "earlier" + Environment.NewLine);
+            ApplicationSettings.GetInstance().DataLastUsedExportPath = path;
+            ApplicationSettings.GetInstance().WriteSettings();
+            FormMain form = OpenMain();
+            try
+            {
+                Message m = Message.Create(form.Handle, 1026, IntPtr.Zero, IntPtr.Zero);
+                form.OnWndProcChild(ref m);
+                Assert.NotNull(Field<FormData>(form, "_frmData"));
+                Assert.True(DataRecorder.GetInstance().IsRecording);
+                Assert.True(WaitFor(() => DataRecorder.GetInstance().GetDataCount() >= 2));
+                form.OnWndProcChild(ref m);
+                Assert.False(DataRecorder.GetInstance().IsRecording);
+
+                m = Message.Create(form.Handle, 1027, IntPtr.Zero, IntPtr.Zero);
+                form.OnWndProcChild(ref m);
+                string[] lines = System.IO.File.ReadAllLines(path);
+                Assert.Equal(new[] { "earlier", form.DeviceID }, lines.Take(2));
+                Assert.Equal(DataRecorder.GetInstance().GetDataCount() + 2, lines.Length);
+            }
+            finally
+            {
+                DataRecorder.GetInstance().Clear();
+                ApplicationSettings.GetInstance().DataLastUsedExportPath = "";
+                CloseMain(form);
+            }
+        }
+
+        [Fact]
         public void OverlaySamplingAndCloseActOnMainWindow()
         {
             FormMain form = OpenMain();
@@ -198,6 +233,28 @@ namespace Actuel.Tests
             {
                 CloseMain(form);
             }
+        }
+
+        [Fact]
+        public void MainWindowConnectsToTheActuelPipeWhenOffered()
+        {
+            bool connected = false;
+            Thread pipeServer = new Thread(() =>
+            {
+                using (NamedPipeServerStream server = new NamedPipeServerStream("ActuelPipe", PipeDirection.Out))
+                {
+                    server.WaitForConnection();
+                    connected = true;
+                }
+            });
+            pipeServer.IsBackground = true;
+            pipeServer.Start();
+            Thread.Sleep(200);
+
+            FormMain form = OpenMain();
+            CloseMain(form);
+            Assert.True(pipeServer.Join(1000));
+            Assert.True(connected, "the main window did not connect to the pipe");
         }
     }
 }
