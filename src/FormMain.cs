@@ -557,9 +557,15 @@ namespace Actuel
             }
             else
             {
-                this._frmData.WindowState = FormWindowState.Normal;
-                this._frmData.Activate();
+                _bringForward(this._frmData);
             }
+        }
+
+        // A window that is open already comes forward instead of a second one.
+        private static void _bringForward(Form form)
+        {
+            form.WindowState = FormWindowState.Normal;
+            form.Activate();
         }
 
         private void _btnData_Click(object sender, EventArgs e)
@@ -577,8 +583,7 @@ namespace Actuel
             }
             else
             {
-                this._frmConsole.WindowState = FormWindowState.Normal;
-                this._frmConsole.Activate();
+                _bringForward(this._frmConsole);
             }
         }
 
@@ -592,8 +597,7 @@ namespace Actuel
             }
             else
             {
-                this._frmCharge.WindowState = FormWindowState.Normal;
-                this._frmCharge.Activate();
+                _bringForward(this._frmCharge);
             }
         }
 
