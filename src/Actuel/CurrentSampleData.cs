@@ -163,7 +163,7 @@ namespace Actuel
                 dataList.Add( newObj );
 
                 newObj.Value = message.Values[i];
-                if ( message.Polarity == SampleReadMessageBase.SamplePolarity.Negative )
+                if ( message.Polarities[i] == SampleReadMessageBase.SamplePolarity.Negative )
                 {
                     newObj.Value = "-" + newObj.Value;
                 }
@@ -171,7 +171,7 @@ namespace Actuel
                 {
                     newObj.Value = "+" + newObj.Value;
                 }
-                newObj.Units = message.Units;
+                newObj.Units = message.Range.Substring( message.Range.Length - 2 );
                 switch ( message.Status )
                 {
                     case SampleReadMessageBase.SampleStatus.Stable:

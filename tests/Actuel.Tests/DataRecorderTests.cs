@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using Actuel.Stubs;
 using Xunit;
 
 namespace Actuel.Tests
@@ -167,6 +168,34 @@ namespace Actuel.Tests
             Assert.Equal(lines[1], lines[3]);
 
             Assert.False(_recorder.WriteToFile(Path.Combine(ActuelFixture.ConfigFolder, "no-such-folder", "x.txt"), "", false));
+        }
+
+        [Fact]
+        public void HighSpeedSamplesAreRecordedInTheRangesUnits()
+        {
+            string savedKey = Picoammeter.ProductKey;
+            try
+            {
+                Picoammeter.ProductKey = "9103-F00";
+                Environment.SetEnvironmentVariable(CurrentVariable, "0.5e-6");
+                _controller.SetRange(3);
+                _controller.SetPortSpeed(true);
+                _recorder.StartRecording();
+                _controller.StartSampling(50, true);
+                Assert.True(ActuelFixture.WaitFor(() => _recorder.GetDataCount() >= 10));
+                _controller.StopSampling();
+
+                for (int i = 0; i < 10; i++)
+                {
+                    Assert.InRange(_value(i), 0.49e-6, 0.51e-6);
+                }
+            }
+            finally
+            {
+                _controller.StopSampling();
+                _controller.SetPortSpeed(false);
+                Picoammeter.ProductKey = savedKey;
+            }
         }
 
         // Sends one &S and waits until the interpreted sample has arrived.
