@@ -169,6 +169,10 @@ namespace Actuel
 
         _dataGraph = new DataGraph();
 
+         _upDwnGraphTimeFrom.Value = (decimal) _dataGraph.GraphProperties.TimeFrom;
+         _upDwnGraphTimeTo.Value = (decimal) _dataGraph.GraphProperties.TimeTo;
+         _upDwnGraphTimeLast.Value = (decimal) _dataGraph.GraphProperties.TimeLast;
+
          _radioGraphTimeExpand.Checked = (_dataGraph.GraphProperties.XTimeMode == DataGraphProperties.XTimeModeEnum.Expand);
          _radioGraphTimeFromTo.Checked = (_dataGraph.GraphProperties.XTimeMode == DataGraphProperties.XTimeModeEnum.FromTo);
          _radioGraphTimeLast.Checked = (_dataGraph.GraphProperties.XTimeMode == DataGraphProperties.XTimeModeEnum.Last);
@@ -178,10 +182,6 @@ namespace Actuel
          _radioGraphNeg.Checked = (_dataGraph.GraphProperties.YPolarityMode == DataGraphProperties.YPolarityModeEnum.Neg);
 
          _chkGraphZeroBaseline.Checked = _dataGraph.GraphProperties.ZeroBaseline;
-
-         _upDwnGraphTimeLast.Value = (decimal) _dataGraph.GraphProperties.TimeLast;
-         _upDwnGraphTimeFrom.Value = (decimal) _dataGraph.GraphProperties.TimeFrom;
-         _upDwnGraphTimeTo.Value = (decimal) _dataGraph.GraphProperties.TimeTo;
 
          _dataGraph.SetTimeIncrementMilliseconds(Controller.GetInstance().CurrentSamplingInterval * DataRecorder.GetInstance().RecorderProperties.RecordEveryNValues);
         

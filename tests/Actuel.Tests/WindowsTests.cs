@@ -284,6 +284,40 @@ namespace Actuel.Tests
             }
         }
 
+        [Fact]
+        public void GraphTimeRangesAreKeptForTheNextDataWindow()
+        {
+            FormData data = _openData();
+            try
+            {
+                Find<RadioButton>(data, "_radioGraphTimeFromTo").Checked = true;
+                Find<NumericUpDown>(data, "_upDwnGraphTimeFrom").Value = 1.0m;
+                Find<NumericUpDown>(data, "_upDwnGraphTimeTo").Value = 2.0m;
+                data.Close();
+
+                data = _openData();
+                DataGraph graph = Field<DataGraph>(data, "_dataGraph");
+                Assert.True(Find<RadioButton>(data, "_radioGraphTimeFromTo").Checked);
+                Assert.Equal(1.0m, Find<NumericUpDown>(data, "_upDwnGraphTimeFrom").Value);
+                Assert.Equal(2.0m, Find<NumericUpDown>(data, "_upDwnGraphTimeTo").Value);
+                Assert.Equal(1.0, Field<double>(graph, "_timeStart"));
+                Assert.Equal(2.0, Field<double>(graph, "_timeEnd"));
+
+                Find<RadioButton>(data, "_radioGraphTimeLast").Checked = true;
+                Find<NumericUpDown>(data, "_upDwnGraphTimeLast").Value = 5m;
+                data.Close();
+
+                data = _openData();
+                Assert.True(Find<RadioButton>(data, "_radioGraphTimeLast").Checked);
+                Assert.Equal(5m, Find<NumericUpDown>(data, "_upDwnGraphTimeLast").Value);
+                Assert.Equal(5.0, Field<double>(Field<DataGraph>(data, "_dataGraph"), "_timeEnd"));
+            }
+            finally
+            {
+                Find<RadioButton>(data, "_radioGraphTimeExpand").Checked = true;
+            }
+        }
+
         private FormData _openData()
         {
             Click(_main, "_btnData");
