@@ -2,6 +2,7 @@
     using System.Windows.Forms;
     using System.Drawing;
     using System.Diagnostics;
+    using System.Globalization;
 
     namespace Actuel {
         public partial class FormChargeMeasurement : Form {
@@ -68,7 +69,9 @@
             public void ControllerSentMessage(PicoammeterMessage message) {
                 if (!this.tryingToClose && message.Type == PicoammeterMessage.MessageType.SampleReadMessage) {
                     SampleReadMessage sampleMessage = (SampleReadMessage)message;
-                    this.currentTotal += float.Parse(sampleMessage.Value);
+                    if (this.isRunning && !this.isPaused) {
+                        this.currentTotal += float.Parse(sampleMessage.Value, CultureInfo.InvariantCulture);
+                    }
                     this.Invoke((MethodInvoker)delegate {
                         this.safeToClose = false;
                         this._lblCurrentValue.Text = sampleMessage.Value;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -201,6 +202,20 @@ namespace Actuel.Tests
         [Fact]
         public void ChargeMeasurementStartsPausesAndFinishes()
         {
+            // On a PC whose regional settings write a decimal comma, the instrument's values still add up.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                _measureCharge();
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+            }
+        }
+
+        private void _measureCharge()
+        {
             Click(_main, "_btnSampling");
             Click(_main, "_btnCharge");
             FormChargeMeasurement charge = _main._frmCharge;
@@ -221,7 +236,14 @@ namespace Actuel.Tests
             WaitFor(() => false, 200);
             Click(charge, "_btnToggleSample");
             Assert.Equal("Start", run.Text);
-            Assert.True(float.Parse(Find<Label>(charge, "_lblTotalCurrent").Text) > 1.2f);
+            Assert.InRange(float.Parse(Find<Label>(charge, "_lblTotalCurrent").Text), 1.2f, 1000f);
+
+            // Samples that arrive while the measurement is paused are not added to the total.
+            Click(charge, "_btnToggleSample");
+            Click(charge, "_btnTogglePause");
+            WaitFor(() => false, 200);
+            Click(charge, "_btnToggleSample");
+            Assert.Equal("0", Find<Label>(charge, "_lblTotalCurrent").Text);
 
             charge.Close();
             Assert.Null(_main._frmCharge);
