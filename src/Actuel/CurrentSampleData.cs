@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace Actuel
@@ -71,7 +72,7 @@ namespace Actuel
         public static double ConvertValueToDouble( string dataValue, string units )
         {
             double numericalValue;
-            if ( double.TryParse( dataValue, out numericalValue ) == false )
+            if ( double.TryParse( dataValue, NumberStyles.Float, CultureInfo.InvariantCulture, out numericalValue ) == false )
             {
                 return 0.0;
             }
@@ -83,7 +84,7 @@ namespace Actuel
         {
             // Grab the numerical part
             double numericalValue;
-            if ( double.TryParse( sampleDataValue, out numericalValue ) == false )
+            if ( double.TryParse( sampleDataValue, NumberStyles.Float, CultureInfo.InvariantCulture, out numericalValue ) == false )
             {
                 return 0.0;
             }
@@ -119,7 +120,7 @@ namespace Actuel
             if ( Math.Abs( value ) > 1.0 )
             {
                 strUnits = "mA";
-                strValue = value.ToString( "F4" );
+                strValue = value.ToString( "F4", CultureInfo.InvariantCulture );
                 return;
             }
 
@@ -128,14 +129,14 @@ namespace Actuel
             if ( Math.Abs( value ) > 1.0 )
             {
                 strUnits = "uA";
-                strValue = value.ToString( "F4" );
+                strValue = value.ToString( "F4", CultureInfo.InvariantCulture );
                 return;
             }
 
             value *= 1000.0;
 
             strUnits = "nA";
-            strValue = value.ToString( "F4" );
+            strValue = value.ToString( "F4", CultureInfo.InvariantCulture );
         }
 
         public static void CalculateValueAndMultiplierString( double value, out string strValue, out string strUnits, out SampleReadMessageBase.SamplePolarity polarity )

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Actuel.Stubs;
 using Xunit;
 
@@ -195,6 +196,27 @@ namespace Actuel.Tests
                 _controller.StopSampling();
                 _controller.SetPortSpeed(false);
                 Picoammeter.ProductKey = savedKey;
+            }
+        }
+
+        [Fact]
+        public void SamplesKeepTheInstrumentsDecimalPointOnAPCWithADecimalComma()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                SampleReadMessage message = (SampleReadMessage)PicoammeterMessage.Parse("&S=,Range=002nA,+1.2345,nA")[0];
+                CurrentSampleData sample = new CurrentSampleData(message, 50);
+                Assert.Equal(1.2345e-9, sample.ValueAsDouble, 15);
+
+                // The average of every N values is written back as text and read again.
+                sample.ReplaceValue(0.5e-9);
+                Assert.Equal(0.5e-9, sample.ValueAsDouble, 15);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
