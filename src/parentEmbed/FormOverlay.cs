@@ -149,24 +149,24 @@ namespace Actuel
                     switch(sampleMessage.Status)
                     {
                         case SampleReadMessageBase.SampleStatus.Stable:
-                            this._lblLedStability.ForeColor = _colorLEDGreen;
-                            this._lblSampleCurrentValue.ForeColor = _colorSampleCurrentTextStable;
-                            this._lblSampleCurrentPolarity.ForeColor = _colorSampleCurrentTextStable;
-                            this._lblSampleCurrentUnits.ForeColor = _colorSampleCurrentTextStable;
                             this.Invoke((MethodInvoker)delegate
                             {
+                                this._lblLedStability.ForeColor = _colorLEDGreen;
+                                this._lblSampleCurrentValue.ForeColor = _colorSampleCurrentTextStable;
+                                this._lblSampleCurrentPolarity.ForeColor = _colorSampleCurrentTextStable;
+                                this._lblSampleCurrentUnits.ForeColor = _colorSampleCurrentTextStable;
                                 this._lblStability.Text = "Stable";
                                 this._lblUnstableDisplay.Hide();
                             });
                         break;
 
                         case SampleReadMessageBase.SampleStatus.UnderRange:
-                            this._lblLedStability.ForeColor = _colorLEDYellow;
-                            this._lblSampleCurrentPolarity.ForeColor = _colorSampleCurrentTextStable;
-                            this._lblSampleCurrentUnits.ForeColor = _colorSampleCurrentTextStable;
-                            this._lblSampleCurrentValue.ForeColor = _colorSampleCurrentTextStable;
                             this.Invoke((MethodInvoker)delegate
                             {
+                                this._lblLedStability.ForeColor = _colorLEDYellow;
+                                this._lblSampleCurrentPolarity.ForeColor = _colorSampleCurrentTextStable;
+                                this._lblSampleCurrentUnits.ForeColor = _colorSampleCurrentTextStable;
+                                this._lblSampleCurrentValue.ForeColor = _colorSampleCurrentTextStable;
                                 this._lblStability.Text = "< Range";
                                 this._lblUnstableDisplay.Hide();
                             });
@@ -174,12 +174,12 @@ namespace Actuel
                         break;
 
                         case SampleReadMessageBase.SampleStatus.OverRange:
-                            this._lblLedStability.ForeColor = _colorLEDYellow;
-                            this._lblSampleCurrentValue.ForeColor = _colorSampleCurrentTextStable;
-                            this._lblSampleCurrentPolarity.ForeColor = _colorSampleCurrentTextStable;
-                            this._lblSampleCurrentUnits.ForeColor = _colorSampleCurrentTextStable;
                             this.Invoke((MethodInvoker)delegate
                             {
+                                this._lblLedStability.ForeColor = _colorLEDYellow;
+                                this._lblSampleCurrentValue.ForeColor = _colorSampleCurrentTextStable;
+                                this._lblSampleCurrentPolarity.ForeColor = _colorSampleCurrentTextStable;
+                                this._lblSampleCurrentUnits.ForeColor = _colorSampleCurrentTextStable;
                                 this._lblStability.Text = "> Range";
                                 this._lblUnstableDisplay.Hide();
                             });
@@ -187,12 +187,12 @@ namespace Actuel
 
                         default:
                         case SampleReadMessageBase.SampleStatus.Unstable:
-                            this._lblLedStability.ForeColor = Color.Red;
-                            this._lblSampleCurrentValue.ForeColor = _colorSampleCurrentTextUnstable;
-                            this._lblSampleCurrentPolarity.ForeColor = _colorSampleCurrentTextUnstable;
-                            this._lblSampleCurrentUnits.ForeColor = _colorSampleCurrentTextUnstable;
                             this.Invoke((MethodInvoker)delegate
                             {
+                                this._lblLedStability.ForeColor = Color.Red;
+                                this._lblSampleCurrentValue.ForeColor = _colorSampleCurrentTextUnstable;
+                                this._lblSampleCurrentPolarity.ForeColor = _colorSampleCurrentTextUnstable;
+                                this._lblSampleCurrentUnits.ForeColor = _colorSampleCurrentTextUnstable;
                                 this._lblStability.Text = "Unstable";
                                 this._lblUnstableDisplay.Show();
                             });
