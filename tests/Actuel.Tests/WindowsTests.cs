@@ -27,6 +27,7 @@ namespace Actuel.Tests
         {
             CloseMain(_main);
             Environment.SetEnvironmentVariable("ACTUEL_STANDIN_CURRENT", null);
+            CultureInfo.DefaultThreadCurrentCulture = null;
             DataRecorder.GetInstance().Clear();
         }
 
@@ -204,18 +205,6 @@ namespace Actuel.Tests
         {
             // On a PC whose regional settings write a decimal comma, the instrument's values still add up.
             CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
-            try
-            {
-                _measureCharge();
-            }
-            finally
-            {
-                CultureInfo.DefaultThreadCurrentCulture = null;
-            }
-        }
-
-        private void _measureCharge()
-        {
             Click(_main, "_btnSampling");
             Click(_main, "_btnCharge");
             FormChargeMeasurement charge = _main._frmCharge;
