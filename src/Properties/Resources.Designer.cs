@@ -52,24 +52,4 @@ namespace Actuel.Properties
             }
         }
     }
-    
-    [GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "11.0.0.0")]
-    [CompilerGeneratedAttribute()]
-    [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
-    internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase
-    {
-        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
-
-        public Settings()
-        {
-        }
-
-        public static Settings Default
-        {
-            get
-            {
-                return defaultInstance;
-            }
-        }
-    }
 }
