@@ -83,7 +83,7 @@ internal class ApplicationSettings
 
 
         // Collect the whole path to the ini file, so the file can be found regardless of current directory.
-        _iniFileManager = new IniFileManager(_getCompleteIniFielPath());
+        _iniFileManager = new IniFileManager(_getCompleteIniFilePath());
     }
 
     #endregion
@@ -93,12 +93,12 @@ internal class ApplicationSettings
 
     public void ReadSettings()
     {
-        _iniFileManager.Load(_getCompleteIniFielPath());
+        _iniFileManager.Load(_getCompleteIniFilePath());
     }
 
     public void WriteSettings()
     {
-        _iniFileManager.Save(_getCompleteIniFielPath());
+        _iniFileManager.Save(_getCompleteIniFilePath());
     }
 
     #endregion
@@ -652,7 +652,7 @@ internal class ApplicationSettings
     /// Gets the complete path to the ini file
     /// </summary>
     /// <returns>Complete path to the ini file.</returns>
-    private string _getCompleteIniFielPath()
+    private string _getCompleteIniFilePath()
     {
         string path = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + _iniFilePath;
 

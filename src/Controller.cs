@@ -59,12 +59,12 @@ namespace Actuel
             CurrentSamplingInterval = 0;
             IsSampling = false;
             _currentRange = 0;
-            _messageRecieved = false;
+            _messageReceived = false;
         }
 
         int _currentRange;
         ComManager _comManager;
-        bool _messageRecieved;
+        bool _messageReceived;
 
         #endregion
 
@@ -80,7 +80,7 @@ namespace Actuel
         public bool IsSampling { get; private set; }
         public bool MessageReceived
         {
-            get { return _messageRecieved; }
+            get { return _messageReceived; }
             private set { }
         }
 
@@ -375,7 +375,7 @@ namespace Actuel
         {
             ( ( EventHandler< ControllerRawMessageReceivedEventArgs > ) ( ( System.Runtime.Remoting.Messaging.AsyncResult ) iAR ).AsyncDelegate ).EndInvoke( iAR );
 
-            _messageRecieved = true;
+            _messageReceived = true;
         }
 
         void _interpretedMessageReceivedEventCompleted( IAsyncResult iAR )

@@ -154,7 +154,7 @@ namespace Actuel
             }
         }
 
-        public static void ConstructMultiplerFromHighSpeedMessage( HighSpeedSampleReadMessage message, double sampleRateMS, out CurrentSampleDataList dataList )
+        public static void ConstructMultipleFromHighSpeedMessage( HighSpeedSampleReadMessage message, double sampleRateMS, out CurrentSampleDataList dataList )
         {
             dataList = new CurrentSampleDataList();
 

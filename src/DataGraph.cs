@@ -169,7 +169,7 @@ namespace Actuel
             _updateGraphDataInformation();
         }
 
-        public void SetZeroBasline(bool zeroBaseline)
+        public void SetZeroBaseline(bool zeroBaseline)
         {
             SetPolarityMode(_graphProperties.YPolarityMode, zeroBaseline);
         }
@@ -253,11 +253,11 @@ namespace Actuel
 
             // determine X axis units: secs or mins            
             string xAxisText;
-            bool isInSecondsBool = true;
+            bool isInMinutes = true;
             if ((_timeEnd - _timeStart) <= 1.0)
             {
                 xAxisText = X_AXIS_TEXT_IN_SECS;
-                isInSecondsBool = false;
+                isInMinutes = false;
                 xTimeLabelMins = false;
             }
             else
@@ -371,7 +371,7 @@ namespace Actuel
                 // draw X grid/axis numbers
                 string txt;
                 double tick = _timeStart + (timeDelta / 10) * z;
-                if ((z % 2 == 0) && isInSecondsBool)
+                if ((z % 2 == 0) && isInMinutes)
                 {
                     txt = tick.ToString("0.0");
 
@@ -379,7 +379,7 @@ namespace Actuel
                     dc.DrawString(txt, axisNumbersFont, axisNumbersBrush, new System.Drawing.PointF(gridXBottom.X - (szTxt.Width / 2), gridXBottom.Y + 5));
 
                 }
-                else if (z % 5 == 0 && !isInSecondsBool)
+                else if (z % 5 == 0 && !isInMinutes)
                 {
                     tick *= 60;
                     txt = tick.ToString("0");
@@ -568,14 +568,14 @@ namespace Actuel
 
                     }
 
-                    FormData._getData(stringValue);
+                    FormData.SetHoverData(stringValue);
                 }
                 else
                 {
-                    FormData._getDataFalse();
+                    FormData.SetHoverDataNotAvailable();
                 }
 
-                FormData._getTime(timeToSend, xTimeLabelMins);
+                FormData.SetHoverTime(timeToSend, xTimeLabelMins);
             }
             hoverLine.Dispose();
 

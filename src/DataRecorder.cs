@@ -244,7 +244,7 @@ namespace Actuel
             return true;
         }
 
-        public void WrtieToClipboard()
+        public void WriteToClipboard()
         {
             string text = _exportText("");
             if (text.Length > 0)
@@ -299,7 +299,7 @@ namespace Actuel
 
             if (message.Type == PicoammeterMessage.MessageType.HighSpeedSampleReadMessage)
             {
-                CurrentSampleData.ConstructMultiplerFromHighSpeedMessage((HighSpeedSampleReadMessage)message, sampleRate, out samples);
+                CurrentSampleData.ConstructMultipleFromHighSpeedMessage((HighSpeedSampleReadMessage)message, sampleRate, out samples);
             }
             else
             {

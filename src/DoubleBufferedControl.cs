@@ -12,7 +12,7 @@ namespace Actuel
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
         }
 
-        public void ConnectTotGraph(DataGraph dataGraph)
+        public void ConnectToGraph(DataGraph dataGraph)
         {
             _dataGraph = dataGraph;
             Redraw();

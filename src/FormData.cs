@@ -21,7 +21,7 @@ namespace Actuel
    // Control .Net Event
    //	.Net Controller Interpreted Message
 
-   using ControllerInterpreteEventHandler = System.EventHandler<ControllerInterpretedMessageEventArgs>;
+   using ControllerInterpretedEventHandler = System.EventHandler<ControllerInterpretedMessageEventArgs>;
 
    #region FormData
 
@@ -32,7 +32,7 @@ namespace Actuel
       private FormMain				_parent;
       private DataGraph				_dataGraph; 
       private bool					_optionsShown;
-      private const int				_heighOptionsShown = 645;
+      private const int				_heightOptionsShown = 645;
       private const int				_heightOptionsHidden = 450;
       private Color					_colorTextEnabled;
 
@@ -185,7 +185,7 @@ namespace Actuel
 
          _dataGraph.SetTimeIncrementMilliseconds(Controller.GetInstance().CurrentSamplingInterval * DataRecorder.GetInstance().RecorderProperties.RecordEveryNValues);
         
-         _userDBCDataGraph.ConnectTotGraph(_dataGraph);
+         _userDBCDataGraph.ConnectToGraph(_dataGraph);
 
          _txtDeviceID.Text = "";
 
@@ -201,7 +201,7 @@ namespace Actuel
            new DataRecorderSampleIntervalChangedEventHandler(DataRecorderSampleIntervalChangedMessageEvent);
 
          Controller.GetInstance().InterpretedMessageEvent_NTS += 
-            new ControllerInterpreteEventHandler(ControllerInterpretedMessageEvent);
+            new ControllerInterpretedEventHandler(ControllerInterpretedMessageEvent);
       }
 
       #endregion Constructor/Destructor
@@ -384,7 +384,7 @@ namespace Actuel
 
       private void _btnCopyData_Click(object sender, EventArgs e)
       {
-         DataRecorder.GetInstance().WrtieToClipboard();
+         DataRecorder.GetInstance().WriteToClipboard();
       }
 
       private void _btnClearData_Click(object sender, EventArgs e)
@@ -416,7 +416,7 @@ namespace Actuel
          }
          else
          {
-            this.Height = _heighOptionsShown;
+            this.Height = _heightOptionsShown;
             _btnShowHide.Text = "Hide Options";
             _optionsShown = true;
          }
@@ -649,7 +649,7 @@ namespace Actuel
 
       private void _chkGraphZeroBaseline_CheckedChanged(object sender, EventArgs e)
       {
-         _dataGraph.SetZeroBasline(_chkGraphZeroBaseline.Checked);
+         _dataGraph.SetZeroBaseline(_chkGraphZeroBaseline.Checked);
          _userDBCDataGraph.Redraw();
       }
 
@@ -671,7 +671,7 @@ namespace Actuel
            new DataRecorderSampleIntervalChangedEventHandler(DataRecorderSampleIntervalChangedMessageEvent);
 
          Controller.GetInstance().InterpretedMessageEvent_NTS -= 
-            new ControllerInterpreteEventHandler(ControllerInterpretedMessageEvent);
+            new ControllerInterpretedEventHandler(ControllerInterpretedMessageEvent);
 
          _parent.OnFormDataClosed(this);
       }
@@ -978,9 +978,9 @@ namespace Actuel
       static private String dataDisplay;
       static private String strTimeLabelMins;
 
-      static public void _getTime(double timeToGet, bool xTimeLabelMins)
+      static public void SetHoverTime(double time, bool xTimeLabelMins)
       {
-         timeDisplay = timeToGet;
+         timeDisplay = time;
 
          if (xTimeLabelMins)
          {
@@ -992,12 +992,12 @@ namespace Actuel
          }
       }
 
-      static public void _getData(String dataToGet)
+      static public void SetHoverData(String data)
       {
-         dataDisplay = dataToGet;
+         dataDisplay = data;
       }
 
-      static public void _getDataFalse()
+      static public void SetHoverDataNotAvailable()
       {
          dataDisplay = "N/A";
       }

@@ -126,7 +126,7 @@ namespace Actuel
             this._lblSamplingStatus.Size = new System.Drawing.Size(49, 13);
             this._lblSamplingStatus.TabIndex = 5;
             this._lblSamplingStatus.Text = "Sampling";
-            this._lblSamplingStatus.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblSample_MouseDown);
+            this._lblSamplingStatus.MouseDown += new System.Windows.Forms.MouseEventHandler(this._lblSamplingStatus_MouseDown);
             // 
             // _lblStability
             // 
@@ -138,7 +138,7 @@ namespace Actuel
             this._lblStability.Size = new System.Drawing.Size(37, 13);
             this._lblStability.TabIndex = 6;
             this._lblStability.Text = "Stable";
-            this._lblStability.MouseDown += new System.Windows.Forms.MouseEventHandler(this.label2_MouseDown);
+            this._lblStability.MouseDown += new System.Windows.Forms.MouseEventHandler(this._lblStability_MouseDown);
             // 
             // _btnClose
             // 
@@ -151,7 +151,7 @@ namespace Actuel
             this._btnClose.TabIndex = 7;
             this._btnClose.Text = "Close";
             this._btnClose.UseVisualStyleBackColor = true;
-            this._btnClose.Click += new System.EventHandler(this.btn_close_Click);
+            this._btnClose.Click += new System.EventHandler(this._btnClose_Click);
             // 
             // _lblUnstableDisplay
             // 
@@ -165,7 +165,7 @@ namespace Actuel
             this._lblUnstableDisplay.TabIndex = 8;
             this._lblUnstableDisplay.Text = "unstable";
             this._lblUnstableDisplay.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            this._lblUnstableDisplay.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_unstable_MouseDown);
+            this._lblUnstableDisplay.MouseDown += new System.Windows.Forms.MouseEventHandler(this._lblUnstableDisplay_MouseDown);
             // 
             // _lblSampleCurrentUnits
             // 

@@ -248,7 +248,7 @@ namespace Actuel
             }
         }
 
-        private void lblSample_MouseDown(object sender, MouseEventArgs e)
+        private void _lblSamplingStatus_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -257,7 +257,7 @@ namespace Actuel
             }
         }
 
-        private void label2_MouseDown(object sender, MouseEventArgs e)
+        private void _lblStability_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -266,7 +266,7 @@ namespace Actuel
             }
         }
 
-        private void lbl_unstable_MouseDown(object sender, MouseEventArgs e)
+        private void _lblUnstableDisplay_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -275,7 +275,7 @@ namespace Actuel
             }
         }
 
-        private void btn_close_Click(object sender, EventArgs e)
+        private void _btnClose_Click(object sender, EventArgs e)
         {
             this.thisParent.FormResizeMe();
         }

@@ -116,7 +116,7 @@ namespace Actuel
             return true;
         }
 
-        private void _portDataReceived( object sender, SerialDataReceivedEventArgs ex )
+        private void _portDataReceived( object sender, SerialDataReceivedEventArgs e )
         {
             if ( IsPortOpen() == false )
             {
