@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using Actuel;
 
 namespace Actuel
 {
@@ -57,11 +56,7 @@ internal class ApplicationSettings
     /// <returns>Culture</returns>
     public static CultureInfo GetCulture()
     {
-        CultureInfo cuInfo;
-        
-        cuInfo = CultureInfo.CreateSpecificCulture("en-US");
-
-        return cuInfo;
+        return CultureInfo.CreateSpecificCulture("en-US");
     }
 
     #endregion
@@ -654,9 +649,7 @@ internal class ApplicationSettings
     /// <returns>Complete path to the ini file.</returns>
     private string _getCompleteIniFilePath()
     {
-        string path = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + _iniFilePath;
-
-        return path;
+        return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + _iniFilePath;
     }
 
     #endregion

@@ -106,9 +106,7 @@ namespace Actuel
 
         public bool SetPortSpeed( bool highSpeed )
         {
-            bool retBool = false;
-
-            retBool = _sendPortSpeedCommand( highSpeed );
+            bool retBool = _sendPortSpeedCommand( highSpeed );
 
             for (int i = 0; i < 10; i++ )
             {

@@ -159,7 +159,7 @@ namespace Actuel
         /// <param name="timeIncrementMilliseconds"></param>
         public void SetTimeIncrementMilliseconds(int timeIncrementMilliseconds)
         {
-            SetTimeIncrementMins((double)timeIncrementMilliseconds / 1000.0 / 60.0);
+            SetTimeIncrementMins(timeIncrementMilliseconds / 1000.0 / 60.0);
         }
 
         public void SetPolarityMode(DataGraphProperties.YPolarityModeEnum yPolarityMode, bool zeroBaseline)
@@ -204,7 +204,7 @@ namespace Actuel
                         break;
                     case DataGraphProperties.XTimeModeEnum.Expand:
                     default:
-                        if (_data.Count > 1 && ( (double)_data.Count / (double)_maxNumPoints) >= THRESHOLD_GRAPH_EXPAND)
+                        if (_data.Count > 1 && ( (double)_data.Count / _maxNumPoints) >= THRESHOLD_GRAPH_EXPAND)
                         {
                             _timeEnd =  (_timeEnd * 1.5);
                             _maxNumPoints = _calculateMaxNumPointsGraphData();
@@ -422,8 +422,8 @@ namespace Actuel
 
             // draw plot
             Pen plotPen = new Pen(Color.Khaki);
-            double plotYScaleFactor = (innerRect.Height / (double)graphRange);
-            double plotXScaleFactor = (double)innerRect.Width / (double)(_maxNumPoints - 1);
+            double plotYScaleFactor = (innerRect.Height / graphRange);
+            double plotXScaleFactor = (double)innerRect.Width / (_maxNumPoints - 1);
             Point previousPoint = new Point();
 
             if (_data.Count > 1)
@@ -541,7 +541,7 @@ namespace Actuel
 
                 if (xPosition < previousPoint.X)
                 {
-                    float ratio = (float)x / (float)d;
+                    float ratio = (float)x / d;
                     int i = (int)Math.Round((ratio * tCount));
                     itemYValue = 0.0f;
                     try

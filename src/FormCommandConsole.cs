@@ -112,7 +112,7 @@
                     }
                     else {
                         if(!this._txtDeviceID.IsDisposed) {
-                            DeviceIDMessage msg= (DeviceIDMessage)e.Message;
+                            DeviceIDMessage msg= e.Message;
                             this._txtDeviceID.Text = msg.DeviceIDString;
                         }
                     }

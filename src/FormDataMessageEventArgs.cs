@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Actuel {
     public class FormDataNewDataMessageEventArgs : EventArgs {
         public FormDataNewDataMessageEventArgs(List<string> formattedDataStrings) {
-            FormattedDataStrings = formattedDataStrings.ConvertAll<string>((iFormattedDataString) => { return iFormattedDataString; });
+            FormattedDataStrings = new List<string>(formattedDataStrings);
         }
         public List<string> FormattedDataStrings { get; }
     }

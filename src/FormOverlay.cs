@@ -189,7 +189,7 @@ namespace Actuel
                         case SampleReadMessageBase.SampleStatus.Unstable:
                             this.Invoke((MethodInvoker)delegate
                             {
-                                this._lblLedStability.ForeColor = Color.Red;
+                                this._lblLedStability.ForeColor = _colorLEDRed;
                                 this._lblSampleCurrentValue.ForeColor = _colorSampleCurrentTextUnstable;
                                 this._lblSampleCurrentPolarity.ForeColor = _colorSampleCurrentTextUnstable;
                                 this._lblSampleCurrentUnits.ForeColor = _colorSampleCurrentTextUnstable;
