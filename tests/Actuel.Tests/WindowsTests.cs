@@ -10,7 +10,7 @@ using static Actuel.Tests.ActuelFixture;
 
 namespace Actuel.Tests
 {
-    // The first commit's windows, opened from the main window and driven by their controls.
+    // The data window, console, charge window and overlay, opened from the main window and driven by their controls.
     [Collection("Actuel")]
     public class WindowsTests : IDisposable
     {
