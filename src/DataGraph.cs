@@ -523,12 +523,12 @@ namespace Actuel
 
             if (inHover)
             {
-                timeToSend = timeDelta / innerRect.Width * (xPosition - innerRect.Left) * 60;
-                if (timeToSend > 60)
+                timeToSend = (_timeStart + timeDelta / innerRect.Width * (xPosition - innerRect.Left)) * 60;
+                if (xTimeLabelMins)
                 {
                     timeToSend /= 60;
                 }
-                if (timeToSend > 3600)
+                if (xTimeLabelMins && timeToSend > 3600)
                 {
                     timeToSend = ( ( (timeToSend / 60) / 60) );
                 }
@@ -542,7 +542,7 @@ namespace Actuel
                 if (xPosition < previousPoint.X)
                 {
                     float ratio = (float)x / d;
-                    int i = (int)Math.Round((ratio * tCount));
+                    int i = (int)Math.Round((ratio * (tCount - 1)));
                     itemYValue = 0.0f;
                     try
                     {
@@ -553,7 +553,7 @@ namespace Actuel
                     
                     }
 
-                    dc.DrawLine(hoverLine, new Point((int)((innerRect.Left + (i - 1) * plotXScaleFactor) + 0.5), innerRect.Bottom), new Point((int)((innerRect.Left + (i - 1) * plotXScaleFactor) + 0.5), innerRect.Top));
+                    dc.DrawLine(hoverLine, new Point((int)((innerRect.Left + i * plotXScaleFactor) + 0.5), innerRect.Bottom), new Point((int)((innerRect.Left + i * plotXScaleFactor) + 0.5), innerRect.Top));
                     switch (yAxisUnits)
                     {
                         case YUnits.mA:
@@ -675,7 +675,7 @@ namespace Actuel
 
                 to = (to >= totalDataCount) ? totalDataCount - 1 : to;
                 double nextDataPoint;
-                for (int q = from; q < to; q++)
+                for (int q = from; q <= to; q++)
                 {
                     if (!dataRecorder.GetDataPointAt(q, out nextDataPoint))
                         return;

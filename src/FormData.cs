@@ -1002,7 +1002,7 @@ namespace Actuel
          dataDisplay = "N/A";
       }
 
-      private void _userDBCDataGraph_MouseLeave(object sender, MouseEventArgs e)
+      private void _userDBCDataGraph_MouseLeave(object sender, EventArgs e)
       {
          DataGraph.mouseLeaveXY();
          this.Invoke(new MethodInvoker(delegate()
@@ -1840,6 +1840,7 @@ namespace Actuel
          this._userDBCDataGraph.Size = new System.Drawing.Size(664, 354);
          this._userDBCDataGraph.TabIndex = 0;
          this._userDBCDataGraph.MouseMove += new System.Windows.Forms.MouseEventHandler(this._userDBCDataGraph_MouseMove);
+         this._userDBCDataGraph.MouseLeave += new System.EventHandler(this._userDBCDataGraph_MouseLeave);
          // 
          // FormData
          // 

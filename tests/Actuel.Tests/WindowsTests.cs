@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static Actuel.Tests.ActuelFixture;
@@ -164,6 +165,9 @@ namespace Actuel.Tests
             Assert.Equal(2.0, Field<double>(graph, "_timeStart"));
             Assert.Equal(3.0, Field<double>(graph, "_timeEnd"));
             Assert.Empty(_graphData(data));
+            // A From-To window that reaches past the recording shows all of it, the newest sample too.
+            Find<NumericUpDown>(data, "_upDwnGraphTimeFrom").Value = 0m;
+            Assert.Equal(recorded, _graphData(data));
             Find<RadioButton>(data, "_radioGraphTimeExpand").Checked = true;
             Assert.Equal(recorded, _graphData(data));
             Assert.Equal(1.0, Field<double>(graph, "_timeEnd"));
@@ -184,20 +188,33 @@ namespace Actuel.Tests
             FormData data = _openData();
             _recordSamples(data, 5);
 
-            MouseEventArgs hover = new MouseEventArgs(MouseButtons.None, 0, 81, 150, 0);
-            Raise(data, "_userDBCDataGraph_MouseMove", hover);
-            WaitFor(() => false, 200);
-            Raise(data, "_userDBCDataGraph_MouseMove", hover);
-            Assert.Matches(@"^Current: 1\.2\d* nA +Time: \d+\.\d\d secs$", Find<TextBox>(data, "txtValue").Text);
+            Assert.Matches(@"^Current: 1\.2\d* nA +Time: \d+\.\d\d secs$", _hover(data, 81));
 
             // Copy draws the graph into a bitmap for the clipboard (Mono's clipboard keeps no images to read back).
             Click(data, "_btnCopyGraph");
             Control graph = Find<Control>(data, "_userDBCDataGraph");
-            using (Bitmap image = new Bitmap(graph.Width, graph.Height))
-            {
-                graph.DrawToBitmap(image, new Rectangle(Point.Empty, graph.Size));
-                Assert.Equal(Color.LemonChiffon.ToArgb(), image.GetPixel(80, 100).ToArgb());
-            }
+            Assert.Equal(Color.LemonChiffon.ToArgb(), _drawGraph(graph).GetPixel(80, 100).ToArgb());
+
+            // From-To 0 to 0.1 min: the pointer just left of the newest sample reads that sample, and the
+            // reference line stands on it.
+            Find<NumericUpDown>(data, "_upDwnGraphTimeFrom").Value = 0m;
+            Find<NumericUpDown>(data, "_upDwnGraphTimeTo").Value = 0.1m;
+            Find<RadioButton>(data, "_radioGraphTimeFromTo").Checked = true;
+            int newest = (int)(80 + (_graphData(data).Count - 1) * (graph.Width - 130.0) / (Field<int>(Field<DataGraph>(data, "_dataGraph"), "_maxNumPoints") - 1) + 0.5);
+            Assert.Matches(@"^Current: 1\.2\d* nA ", _hover(data, newest - 1));
+            Assert.Equal(Color.DarkRed.ToArgb(), _drawGraph(graph).GetPixel(newest, 45).ToArgb());
+
+            // The time is read in the axis' unit and is the time that the axis marks there, half-way from 1 to 1.5 mins.
+            Find<NumericUpDown>(data, "_upDwnGraphTimeTo").Value = 2m;
+            Assert.EndsWith("Time: 0.33 mins.", _hover(data, 80 + (graph.Width - 130) / 6));
+            Find<NumericUpDown>(data, "_upDwnGraphTimeTo").Value = 1.5m;
+            Find<NumericUpDown>(data, "_upDwnGraphTimeFrom").Value = 1m;
+            Assert.Matches(@"Time: 7[45]\.\d\d secs$", _hover(data, 80 + (graph.Width - 130) / 2));
+
+            // The pointer leaving the graph ends the hover.
+            typeof(Control).GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph, new object[] { EventArgs.Empty });
+            Assert.Equal("Value: Gone", Find<TextBox>(data, "txtValue").Text);
+            Find<RadioButton>(data, "_radioGraphTimeExpand").Checked = true;
         }
 
         [Fact]
@@ -343,6 +360,23 @@ namespace Actuel.Tests
             Click(data, "_btnRecord");
             Click(_main, "_btnSampling");
             WaitFor(() => false, 200);
+        }
+
+        // Moves the pointer over the graph; the read-out shows what the graph drew for it.
+        private static string _hover(FormData data, int x)
+        {
+            MouseEventArgs hover = new MouseEventArgs(MouseButtons.None, 0, x, 150, 0);
+            Raise(data, "_userDBCDataGraph_MouseMove", hover);
+            WaitFor(() => false, 200);
+            Raise(data, "_userDBCDataGraph_MouseMove", hover);
+            return Find<TextBox>(data, "txtValue").Text;
+        }
+
+        private static Bitmap _drawGraph(Control graph)
+        {
+            Bitmap image = new Bitmap(graph.Width, graph.Height);
+            graph.DrawToBitmap(image, new Rectangle(Point.Empty, graph.Size));
+            return image;
         }
 
         private static List<double> _graphData(FormData data)
