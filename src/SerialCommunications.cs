@@ -144,7 +144,7 @@ namespace Actuel
                 }
             }
 
-            if ((messageComplete != "") && (messageComplete != "\n"))
+            if ((messageComplete != "") && (messageComplete != Environment.NewLine))
             {
 
                 if ( messageComplete.StartsWith( "\0", StringComparison.Ordinal ) )
@@ -221,6 +221,8 @@ namespace Actuel
                         _handleComPortException( ex );
                         errorMessage = ex.ToString();
                         _comPortName = "";
+                        _comPort.Dispose();
+                        _comPort = null;
                         continue;
                     }
                 }
@@ -270,12 +272,17 @@ namespace Actuel
                                 {
                                     string val = (string)rk6.GetValue("PortName");
                                     if (val != "") comports.Add(val);
+                                    rk6.Close();
                                 }
+                                rk5.Close();
                             }
                         }
+                        rk4.Close();
                     }
                 }
+                rk3.Close();
             }
+            rk2.Close();
             return comports;
         }
 
