@@ -62,6 +62,8 @@ namespace Actuel
                     return false;
                 }
 
+                _clientOpened = true;
+
                 using (StreamReader msgReader = new StreamReader(readPipe))
                 {
                     do
@@ -72,7 +74,7 @@ namespace Actuel
                 }
             }
 
-            _clientOpened = true;
+            _clientOpened = false;
 
             return true;
         }

@@ -238,23 +238,27 @@ namespace Actuel.Tests
         [Fact]
         public void MainWindowConnectsToTheActuelPipeWhenOffered()
         {
-            bool connected = false;
-            Thread pipeServer = new Thread(() =>
+            // Each start connects anew, after an earlier one has read a pipe to its end.
+            for (int start = 0; start < 2; start++)
             {
-                using (NamedPipeServerStream server = new NamedPipeServerStream("ActuelPipe", PipeDirection.Out))
+                bool connected = false;
+                Thread pipeServer = new Thread(() =>
                 {
-                    server.WaitForConnection();
-                    connected = true;
-                }
-            });
-            pipeServer.IsBackground = true;
-            pipeServer.Start();
-            Thread.Sleep(200);
+                    using (NamedPipeServerStream server = new NamedPipeServerStream("ActuelPipe", PipeDirection.Out))
+                    {
+                        server.WaitForConnection();
+                        connected = true;
+                    }
+                });
+                pipeServer.IsBackground = true;
+                pipeServer.Start();
+                Thread.Sleep(200);
 
-            FormMain form = OpenMain();
-            CloseMain(form);
-            Assert.True(pipeServer.Join(1000));
-            Assert.True(connected, "the main window did not connect to the pipe");
+                FormMain form = OpenMain();
+                CloseMain(form);
+                Assert.True(pipeServer.Join(1000));
+                Assert.True(connected, "the main window did not connect to the pipe");
+            }
         }
     }
 }
