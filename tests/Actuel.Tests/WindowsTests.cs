@@ -204,7 +204,8 @@ namespace Actuel.Tests
             Assert.Matches(@"^Current: 1\.2\d* nA ", _hover(data, newest - 1));
             Assert.Equal(Color.DarkRed.ToArgb(), _drawGraph(graph).GetPixel(newest, 45).ToArgb());
 
-            // The time is read in the axis' unit and is the time that the axis marks there, half-way from 1 to 1.5 mins.
+            // The time is read in the axis' unit (minutes over 0 to 2) and is the time that the axis marks there
+            // (75 secs half-way from 1 to 1.5 mins).
             Find<NumericUpDown>(data, "_upDwnGraphTimeTo").Value = 2m;
             Assert.EndsWith("Time: 0.33 mins.", _hover(data, 80 + (graph.Width - 130) / 6));
             Find<NumericUpDown>(data, "_upDwnGraphTimeTo").Value = 1.5m;
